@@ -17,16 +17,17 @@ public void OnGUI () {
 		Application.LoadLevel(0);
 		yourbetontickle = 0;
 	}
+	Main();
 }
 
 /// <summary>
-/// GUI.Button only works during OnGUI, so these buttons act only when Main is called from there.
+/// Called from OnGUI, since GUI.Button only works there.
 /// </summary>
 public void Main () {
-	// Clears the stake without changing credit.
+	// Returns the stake to credit and clears it.
 	if(GUI.Button(new Rect(600, 240, 400, 40), "Tickle:" + yourbetontickle)){
+		GameMaster.credit = GameMaster.credit + yourbetontickle;
 		yourbetontickle = 0;
-		GameMaster.credit = GameMaster.credit;
 	}
 	// Each button moves its amount from credit into the stake. Pressing 10 and then 25 gives a
 	// stake of 35.
