@@ -108,10 +108,10 @@ public static class Player {
 	static void Print () {
 		Console.WriteLine("frame " + Time.frameCount + ", time " + Time.time.ToString("0.00"));
 		foreach (GameObject o in GameObject.live) {
-			Material material = o.Get<Renderer>().material;
-			Vector2 scale = material.GetTextureScale("_MainTex");
-			Console.WriteLine("  " + o.name + " at " + o.Get<Transform>().position + (o.Get<Renderer>().enabled ? " shown" : " hidden")
-				+ (scale.x == 0 ? "" : ", texture offset " + material.GetTextureOffset("_MainTex") + " scale " + scale));
+			Renderer renderer = o.Get<Renderer>();
+			Vector2 scale = renderer.material.GetTextureScale("_MainTex");
+			Console.WriteLine("  " + o.name + " at " + o.Get<Transform>().position + (renderer.enabled ? " shown" : " hidden")
+				+ (scale.x == 0 ? "" : ", texture offset " + renderer.material.GetTextureOffset("_MainTex") + " scale " + scale));
 		}
 		foreach (var d in GUI.drawn) Console.WriteLine("  " + d.kind + " \"" + d.text + "\" " + d.rect);
 		if (Application.level != level) Console.WriteLine("level " + (level = Application.level));
