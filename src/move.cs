@@ -17,9 +17,12 @@ transform.Translate(Vector3.right * Time.deltaTime * speed);
 }
 
 public void LateUpdate () {
-	// The cast truncates, so this gives 11, 12, 13 or 14, adding a second step each frame.
+	// The cast truncates, so this gives 11, 12, 13 or 14, adding a second step each frame until
+	// the dog is past x 101.399.
 	speed =(int)Random.Range(11.85f, 14.23f);
+	if(transform.position.x <= 101.399f){
 	transform.Translate(Vector3.right * Time.deltaTime * speed);
+	}
 }
 
 public void Main () {

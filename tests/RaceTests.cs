@@ -10,10 +10,10 @@ public class RaceTests : Scene {
 	}
 
 	[Fact]
-	public void DogStepsTwiceAFrameAndTakesBackTheFirstPastTheLine () {
+	public void DogStepsTwiceAFrameAndStopsPastTheLine () {
 		MonoBehaviour dog = Player.Add("move");
 		for (int i = 0; i < 200; i++) Assert.InRange(Step(dog, 0), 17 * 0.02f - 1e-5f, 32 * 0.02f + 1e-5f);
-		for (int i = 0; i < 50; i++) Assert.InRange(Step(dog, 102), 11 * 0.02f - 1e-5f, 14 * 0.02f + 1e-5f);
+		for (int i = 0; i < 50; i++) Assert.Equal(0, Step(dog, 102));
 	}
 
 	[Fact]
