@@ -18,8 +18,8 @@ public class trap : MonoBehaviour
     public IEnumerator Start()
     {
         this.transform.Translate(Vector3.up * Time.deltaTime * this.halt);
-        // After 6 seconds the gate moves up once, by a step scaled to frame time.
+        // After 6 seconds the gate moves up once, by speed units.
         yield return new WaitForSeconds(6);
-        this.transform.Translate(Vector3.up * Time.deltaTime * this.speed);
+        this.transform.Translate(Vector3.up * this.speed);
     }
 }

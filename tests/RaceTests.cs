@@ -78,7 +78,7 @@ public class RaceTests : Scene {
 		Assert.Equal(0, gate.transform.position.y);
 		Assert.Same(prefab, spawner.brick);
 		Player.Frames(100);
-		Assert.Equal(0.1f, gate.transform.position.y, 5);
+		Assert.Equal(5, gate.transform.position.y);
 		Assert.NotSame(prefab, spawner.brick);
 		Assert.Equal(3, GameObject.live.Count);
 		Assert.Contains(spawner.brick.gameObject, GameObject.live);
