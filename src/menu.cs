@@ -48,10 +48,10 @@ public void Update () {
 }
 
 public void OnGUI(){
+	GUI.skin = GlobalSkin;
 	GUI.skin.font = GuiFont;
 	GUI.contentColor = buttonColor;
 	GUI.backgroundColor = BackgroundColor;
-	GUI.skin = GlobalSkin;
 
 	// Solo stays set once Race or Quit is pressed. From then on only the loading window is drawn.
 	if(Solo==false){
