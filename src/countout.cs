@@ -7,12 +7,10 @@ public class countout : MonoBehaviour {
 	public int time;
 
 	public void Update () {
-		bool a = true;
-
 		// Counts frames, not seconds. Once Fibba finishes, the decrement cancels this and the
 		// value freezes.
 		count++;
-		if(finish.fibbacheck == a){
+		if(finish.fibbacheck){
 			count--;
 			Stop = true;
 		}

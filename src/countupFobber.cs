@@ -7,12 +7,10 @@ public class countupFobber : MonoBehaviour {
 	public int time;
 
 	public void Update () {
-		bool a = true;
-
 		// Counts frames, not seconds. Once Fobber finishes, the decrement cancels this and the
 		// value freezes.
 		count++;
-		if(finish.fobbercheck == a){
+		if(finish.fobbercheck){
 			count--;
 			Stop = true;
 		}

@@ -7,12 +7,10 @@ public class countupTickle : MonoBehaviour {
 	public int time;
 
 	public void Update () {
-		bool a = true;
-
 		// Counts frames, not seconds. Once Tickle finishes, the decrement cancels this and the
 		// value freezes.
 		count++;
-		if(finish.ticklecheck == a){
+		if(finish.ticklecheck){
 			count--;
 			Stop = true;
 		}
