@@ -1,19 +1,13 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]
 public class trap : MonoBehaviour
 {
-    public int speed;
+    // Field default; a value saved in the Inspector replaces it.
+    public int speed = 5;
     public int halt;
-
-    public trap()
-    {
-        // Field default; a value saved in the Inspector replaces it.
-        this.speed = 5;
-    }
 
     public IEnumerator Start()
     {
