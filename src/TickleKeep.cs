@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class TickleKeep : MonoBehaviour {
-	public static int zero = 0;
+	public static int stakeontickle = 0;
 	public static bool ticklewins = false;
 	public static int spentontickle = 0;
 	public bool allOptions = true;
@@ -29,7 +29,7 @@ public class TickleKeep : MonoBehaviour {
 		// These fields are static and survive LoadLevel, so they are cleared here before leaving
 		// the scene.
 		if(GUI.Button(new Rect(500, 400, 400, 50), "To the Race!")){
-			zero = 0;
+			stakeontickle = 0;
 			Application.LoadLevel(0);
 			ticklewins = false;
 		}
@@ -50,27 +50,27 @@ public class TickleKeep : MonoBehaviour {
 			onehundredOptionEnabled = false;
 		}
 
-		// zero and spentontickle rise by the same amounts, so refunding either one returns the
-		// whole stake to credit.
-		if(GUI.Button(new Rect(600, 200, 400, 40), "Tickle:" + zero)){
-			GameMaster.credit = GameMaster.credit + zero;
+		// stakeontickle and spentontickle rise by the same amounts, so refunding either one returns
+		// the whole stake to credit.
+		if(GUI.Button(new Rect(600, 200, 400, 40), "Tickle:" + stakeontickle)){
+			GameMaster.credit = GameMaster.credit + stakeontickle;
 			// reset the variable
 			spentontickle = 0;
-			zero = 0;
+			stakeontickle = 0;
 		}
 
 		if(GUI.Button(new Rect(600, 250, 400, 40), "Tickle:" + spentontickle)){
 			GameMaster.credit = GameMaster.credit + spentontickle;
 			spentontickle = 0;
-			zero = 0;
+			stakeontickle = 0;
 		}
 
 		// This compares a boxed value, so a null ticklecheck does not match false and the block is
 		// skipped.
 		if(object.Equals(ticklecheck, false)){
 			spentontickle = 0;
-			GUI.Button(new Rect(600, 200, 400, 40), "Tickle:"+zero);
-			zero = zero + spentontickle;
+			GUI.Button(new Rect(600, 200, 400, 40), "Tickle:"+stakeontickle);
+			stakeontickle = stakeontickle + spentontickle;
 		}
 
 
@@ -80,17 +80,17 @@ public class TickleKeep : MonoBehaviour {
 		if(GUI.Button(new Rect(200, 100, 200, 40), "Ten")){
 			GameMaster.credit = GameMaster.credit-10;
 			spentontickle = spentontickle + 10;
-			zero = zero + 10;
+			stakeontickle = stakeontickle + 10;
 		}
 		if(GUI.Button(new Rect(200, 140, 200, 40), "Twentyfive")){
 			GameMaster.credit = GameMaster.credit-25;
 			spentontickle = spentontickle + 25;
-			zero = zero + 25;
+			stakeontickle = stakeontickle + 25;
 		}
 		if(GUI.Button(new Rect(200, 180, 200, 40), "Onehundred")){
 			GameMaster.credit = GameMaster.credit-100;
 			spentontickle = spentontickle + 100;
-			zero = zero + 100;
+			stakeontickle = stakeontickle + 100;
 		}
 
 
@@ -104,7 +104,7 @@ public class TickleKeep : MonoBehaviour {
 		}
 		// finish clears spentontickle on the same key.
 		if(Input.GetKeyDown(KeyCode.Return)){
-			zero = 0;
+			stakeontickle = 0;
 			Debug.Log("GUI equals zero?");
 		}
 	}

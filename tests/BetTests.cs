@@ -11,7 +11,7 @@ public class BetTests : Scene {
 		ClickOn("Ten");
 		ClickOn("Twentyfive");
 		ClickOn("Onehundred");
-		Assert.Equal((265, 135, 135), (GameMaster.credit, TickleKeep.zero, TickleKeep.spentontickle));
+		Assert.Equal((265, 135, 135), (GameMaster.credit, TickleKeep.stakeontickle, TickleKeep.spentontickle));
 		Assert.True(Drew("Your Credit: 265"));
 	}
 
@@ -30,7 +30,7 @@ public class BetTests : Scene {
 		Player.Add("TickleKeep");
 		ClickOn("Onehundred");
 		Player.Click(700, y + 1);
-		Assert.Equal((400, 0, 0), (GameMaster.credit, TickleKeep.zero, TickleKeep.spentontickle));
+		Assert.Equal((400, 0, 0), (GameMaster.credit, TickleKeep.stakeontickle, TickleKeep.spentontickle));
 	}
 
 	[Fact]
@@ -38,7 +38,7 @@ public class BetTests : Scene {
 		Player.Add("TickleKeep");
 		ClickOn("Ten");
 		ClickOn("To the Race!");
-		Assert.Equal(("0", 0), (Application.level, TickleKeep.zero));
+		Assert.Equal(("0", 0), (Application.level, TickleKeep.stakeontickle));
 	}
 
 	[Theory]

@@ -18,7 +18,7 @@ public abstract class Scene {
 		Application.quit = false;
 		Application.streams.Clear();
 		GameMaster.credit = 400;
-		TickleKeep.zero = TickleKeep.spentontickle = ticklebetamount.yourbetontickle = 0;
+		TickleKeep.stakeontickle = TickleKeep.spentontickle = ticklebetamount.yourbetontickle = 0;
 		FobberKeep.spentonfobber = FibbaKeep.spentonfibba = 0;
 		finish.fibbacheck = finish.fobbercheck = finish.ticklecheck = pause.paused = false;
 	}
